@@ -272,13 +272,13 @@ namespace Hud_Edit
             string[] workstring2;
             if (spriteName[currentIndex].Contains("Radar") && copyRadar)
             {
-                workstring2 = s.Split('\\');
+                workstring2 = s.Split(System.IO.Path.DirectorySeparatorChar);
                 imageName = "";
                 imagePath = "";
                 for (int i = 0; i < workstring2.Length; i++)
                 {
                     if (i < workstring2.Length - 1)
-                    { imagePath = imagePath + workstring2[i] + "\\"; }
+                    { imagePath = imagePath + workstring2[i] + System.IO.Path.DirectorySeparatorChar; }
                     imageName = workstring2[i];
                 }
                 if (!System.IO.File.Exists(filePath + imageName))
@@ -309,13 +309,13 @@ namespace Hud_Edit
             }
             if (spriteName[currentIndex] != "VDU" && !spriteName[currentIndex].Contains("Speed") && !spriteName[currentIndex].Contains("Radar"))
             {
-                workstring2 = s.Split('\\');
+                workstring2 = s.Split(System.IO.Path.DirectorySeparatorChar);
                 imageName = "";
                 imagePath = "";
                 for (int i = 0; i < workstring2.Length; i++)
                 {
                     if (i < workstring2.Length - 1)
-                    { imagePath = imagePath + workstring2[i] + "\\"; }
+                    { imagePath = imagePath + workstring2[i] + System.IO.Path.DirectorySeparatorChar; }
                     imageName = workstring2[i];
                 }
                 if (!System.IO.File.Exists(filePath + imageName))
@@ -471,7 +471,7 @@ namespace Hud_Edit
             InitializeComponent();
             h = panel1.Height;
             w = panel1.Width;
-            filePath = Application.StartupPath + @"\";
+            filePath = Application.StartupPath + System.IO.Path.DirectorySeparatorChar;
             mySystem.MyScene.Root.SetLabel("Root");
             this.WindowState = FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(OnFormClosing);
@@ -742,12 +742,12 @@ namespace Hud_Edit
             { fileName = openFileDialog1.FileName; }
             System.Console.WriteLine("\r\nsetting filePath");
             workstring2 = fileName;
-            path = workstring2.Split('\\');
+            path = workstring2.Split(System.IO.Path.DirectorySeparatorChar);
             count = 0;
             for (; count < path.Length - 1; count++)
-            { filePath += path[count] + '\\'; }
+            { filePath += path[count] + System.IO.Path.DirectorySeparatorChar; }
             System.Console.WriteLine("\r\nopening file " + fileName);
-            workstring = System.IO.File.OpenText(fileName).ReadToEnd();
+            workstring = System.IO.File.ReadAllText(fileName);
             fileText = workstring.Split('<', '>', '\n');
             count = 0;
             for (; count < fileText.Length; count++)
@@ -905,7 +905,7 @@ namespace Hud_Edit
 
                 for (int i = 0; i < sprName.Length - 1; i++)
                 {
-                    workstring = System.IO.File.OpenText(filePath + sprName[i]).ReadToEnd().Trim();
+                    workstring = System.IO.File.ReadAllText(filePath + sprName[i]).Trim();
                     string[] workstring2 = workstring.Split(' ', '\n');
                     {
                         textureName[i] = workstring2[0];
@@ -955,6 +955,7 @@ namespace Hud_Edit
                                         {
                                             sprName[k] = workstring2[j];
                                             k++;
+                                            break;
                                         }
                                     }
                                     if (!fileText[i].Contains(".spr"))
@@ -962,6 +963,7 @@ namespace Hud_Edit
                                         copyRadar = false;
                                         sprName[k] = "radar.spr";
                                         k++;
+                                        break;
                                     }
                                 }
                                 if (!spriteName[k].Contains("Radar"))
@@ -973,11 +975,13 @@ namespace Hud_Edit
                                             sprName[k] = workstring2[j];
                                             k++;
                                             setCpSpr(workstring2);
+                                            break;
                                         }
                                         if (k > 0 && workstring2[0] != "Cockpit" && workstring2[0] != "/Cockpit")
                                         {
                                             sprName[k] = workstring2[j];
                                             k++;
+                                            break;
                                         }
                                     }
                                 }
@@ -1061,7 +1065,7 @@ namespace Hud_Edit
             {
                 if (System.IO.File.Exists(this.filePath + this.cpSpr[i]))
                 {
-                    string workstring = System.IO.File.OpenText(this.filePath + this.cpSpr[i]).ReadToEnd();
+                    string workstring = System.IO.File.ReadAllText(this.filePath + this.cpSpr[i]);
                     string[] workstring2 = workstring.Split(' ');
                     try
                     {
@@ -1165,9 +1169,9 @@ namespace Hud_Edit
             if (saveFileDialog1.FileName != "")
             {
                 fileName = saveFileDialog1.FileName;
-                path = fileName.Split('\\');
+                path = fileName.Split(System.IO.Path.DirectorySeparatorChar);
                 for (int i = 0; i < path.Length - 1; i++)
-                { newPath += path[i] + "\\"; }
+                { newPath += path[i] + System.IO.Path.DirectorySeparatorChar; }
                 saveCpt();
                 saveSpr();
             }
@@ -1356,7 +1360,7 @@ namespace Hud_Edit
         {
             this.newHelp = new Help();
             this.newHelp.Show(this);
-            newHelp.richTextBox1.LoadFile(Application.StartupPath + @"\Privateer Remake Hud Editor.doc");
+            newHelp.richTextBox1.LoadFile(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + @"Privateer Remake Hud Editor.doc");
         }
 
         private void vduEditorToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1422,13 +1426,13 @@ namespace Hud_Edit
                             this.mySystem.MyScene.Root.Nodes.Add(newObjectNode);
                         }
                         if (spriteName[j].Contains("Radar") && !copyRadar && textureName[j] != nullString && textureName[j].ToString() != "")
-                        { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + @"\" + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
+                        { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
                         if (spriteName[j].Contains("Radar") && copyRadar && textureName[j] != nullString && textureName[j].ToString() != "")
                         { sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
                         if (spriteName[j].Contains("Speed") || spriteName[j] == "VDU")
                         {
                             if (textureName[j] != nullString && textureName[j].ToString() != "")
-                            { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + @"\" + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
+                            { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
                         }
                         if (!spriteName[j].Contains("Speed") && spriteName[j] != "VDU" && !spriteName[j].Contains("Radar") && spriteName[j] != "Cockpit" && textureName[j] != nullString && textureName[j].ToString() != "")
                         { sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
@@ -1535,7 +1539,7 @@ namespace Hud_Edit
 
         private void openRead()
         {
-            string workstring = System.IO.File.OpenText(fileName).ReadToEnd();
+            string workstring = System.IO.File.ReadAllText(fileName);
             string[] fileText2 = workstring.Split('<', '>');
             string[] workstring2;
             int j;
