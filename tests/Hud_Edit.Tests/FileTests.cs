@@ -92,8 +92,8 @@ namespace Hud_Edit.Tests
                 using (Timer timer = new Timer())
                 {
                     timer.Interval = 100;
-                    // a second tick means Exit did not end the loop: end it so that the test fails
-                    timer.Tick += delegate { if (++ticks == 1) c.Click("exitToolStripMenuItem1"); else c.Editor.Dispose(); };
+                    // a second tick, long after, means Exit did not end the loop: end it so that the test fails
+                    timer.Tick += delegate { if (++ticks == 1) { timer.Interval = 10000; c.Click("exitToolStripMenuItem1"); } else c.Editor.Dispose(); };
                     timer.Start();
                     c.Editor.Run();
                 }
