@@ -1360,7 +1360,7 @@ namespace Hud_Edit
         {
             this.newHelp = new Help();
             this.newHelp.Show(this);
-            newHelp.richTextBox1.LoadFile(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + @"Privateer Remake Hud Editor.doc");
+            newHelp.richTextBox1.LoadFile(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + "Privateer Remake Hud Editor.doc");
         }
 
         private void vduEditorToolStripMenuItem_Click(object sender, EventArgs e)
