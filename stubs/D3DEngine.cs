@@ -34,7 +34,7 @@ namespace D3DEngine
     public class D3DObject
     {
         protected Vector3 position;
-        protected Vector3 scaling = new Vector3(1, 1, 1);
+        protected Vector3 scaling;
 
         public void SetPosition(Vector3 position)
         {
@@ -105,7 +105,6 @@ namespace D3DEngine
 
         public override void Render(D3DCamera camera, Device device)
         {
-            if (this.image == null) return;
             float left = this.position.X - this.scaling.X / 2;
             float top = this.position.Y - this.scaling.Y / 2;
             device.Graphics.DrawImage(this.image, new PointF[] {
