@@ -708,7 +708,7 @@ namespace Hud_Edit
             while (Created)
             {
                 FrameMove();
-                Render();
+                if (Created) Render();
                 Application.DoEvents();
             }
         }
@@ -899,11 +899,11 @@ namespace Hud_Edit
         private void findTextureNames()
         {
             System.Console.WriteLine("\r\nfinding textureNames");
-            try
-            {
-                string workstring = "";
+            string workstring = "";
 
-                for (int i = 0; i < sprName.Length - 1; i++)
+            for (int i = 0; i < sprName.Length - 1; i++)
+            {
+                try
                 {
                     workstring = System.IO.File.ReadAllText(filePath + sprName[i]).Trim();
                     string[] workstring2 = workstring.Split(' ', '\n');
@@ -912,8 +912,8 @@ namespace Hud_Edit
                         sprDims[i] = new Microsoft.DirectX.Vector4((float)Convert.ToDouble(workstring2[2]), (float)Convert.ToDouble(workstring2[3]), (float)Convert.ToDouble(workstring2[4]), (float)Convert.ToDouble(workstring2[5]));
                     }
                 }
+                catch (Exception d) { System.Console.WriteLine("\r\n" + d.Message); }
             }
-            catch (Exception d) { System.Console.WriteLine("\r\n" + d.Message); }
             fixIt();
         }
 
@@ -1055,15 +1055,16 @@ namespace Hud_Edit
             }
             for (int i = 0; i < this.textureName.Length; i++)
             {
-                if (System.IO.File.Exists(this.filePath + this.textureName[i]))
+                if (System.IO.File.Exists(this.filePath + this.textureName[i]) && this.newPath != this.filePath)
                 {
                     try { System.IO.File.Copy(this.filePath + this.textureName[i], this.newPath + this.textureName[i], true); }
                     catch (Exception e) { System.Console.WriteLine("\r\n" + e); }
                 }
             }
-            for (int i = 0; i < this.cpSpr.Length; i++)
+            // the front .spr (cpSpr[0]) is written above with the cockpit's image
+            for (int i = 1; i < this.cpSpr.Length; i++)
             {
-                if (System.IO.File.Exists(this.filePath + this.cpSpr[i]))
+                if (System.IO.File.Exists(this.filePath + this.cpSpr[i]) && this.newPath != this.filePath)
                 {
                     string workstring = System.IO.File.ReadAllText(this.filePath + this.cpSpr[i]);
                     string[] workstring2 = workstring.Split(' ');
@@ -1165,7 +1166,7 @@ namespace Hud_Edit
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             newPath = "";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK) return;
             if (saveFileDialog1.FileName != "")
             {
                 fileName = saveFileDialog1.FileName;
@@ -1202,7 +1203,7 @@ namespace Hud_Edit
             currentIndex = this.newTree.treeView1.SelectedNode.Index;
             if (spriteName[currentIndex].Contains("Radar") && copyRadar)
             {
-                openFileDialog2.ShowDialog();
+                if (openFileDialog2.ShowDialog() != DialogResult.OK) return;
                 if (this.openFileDialog2.FileName != "" && openFileDialog2.FileName != null)
                 {
                     openFileDialog2_FileOk(this, this.openFileDialog2.FileName);
@@ -1211,7 +1212,7 @@ namespace Hud_Edit
             }
             if (!spriteName[currentIndex].Contains("Speed") && !spriteName[currentIndex].Contains("Radar") && !spriteName[currentIndex].Contains("VDU"))
             {
-                openFileDialog2.ShowDialog();
+                if (openFileDialog2.ShowDialog() != DialogResult.OK) return;
                 if (this.openFileDialog2.FileName != "" && openFileDialog2.FileName != null)
                 {
                     openFileDialog2_FileOk(this, this.openFileDialog2.FileName);
@@ -1353,7 +1354,9 @@ namespace Hud_Edit
 
         private void saveToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
+            newPath = fileName.Substring(0, fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
             saveCpt();
+            saveSpr();
         }
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -1399,6 +1402,8 @@ namespace Hud_Edit
         private void CreateSprites()
         {
             System.Console.WriteLine("\r\ncreating sprites");
+            // removing the selected node would select the next ones, whose indexes no longer match the sprites
+            if (this.newTree.Visible) this.newTree.treeView1.SelectedNode = this.mySystem.MyScene.Root;
             this.mySystem.MyScene.Root.Nodes.Clear();
             h = panel1.Height;
             w = panel1.Width;

@@ -35,6 +35,28 @@ namespace Hud_Edit.Tests
                 Assert.True(File.Exists(c.In("new.png")));
                 Assert.Equal("new.png", Cockpit.Get<string[]>(c.Editor, "textureName")[Armor]);
                 Assert.NotSame(shown, c.Editor.sprites[Armor]);
+                // the cockpit comes before the VDUs in the tree: laying out anew keeps every node
+                c.Select(0);
+                Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, c.NewImage("cockpit2.png"));
+                Assert.Equal("cockpit2.png", Cockpit.Get<string[]>(c.Editor, "textureName")[0]);
+                Assert.Equal(6, c.Editor.mySystem.MyScene.Root.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void Double_click_copies_the_picked_image_and_a_cancelled_dialog_nothing()
+        {
+            using (Cockpit c = new Cockpit().Open())
+            {
+                c.Select(Armor);
+                // not an image by its name: Mono's dialog makes thumbnails of images on a thread that can deadlock with closing it
+                Cockpit.Get<OpenFileDialog>(c.Editor, "openFileDialog2").FileName = c.NewImage("new.dds");
+                c.AnswerDialog(true, () => Cockpit.Call(c.Editor, "treeView1_DoubleClick", c.Editor, EventArgs.Empty));
+                Assert.Equal("new.dds", Cockpit.Get<string[]>(c.Editor, "textureName")[Armor]);
+                c.Select(0);
+                c.AnswerDialog(false, () => Cockpit.Call(c.Editor, "treeView1_DoubleClick", c.Editor, EventArgs.Empty));
+                Assert.Equal("front.png", Cockpit.Get<string[]>(c.Editor, "textureName")[0]);
+                Assert.Null(c.Editor.myMessageBox);
             }
         }
 

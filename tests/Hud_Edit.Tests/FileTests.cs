@@ -57,12 +57,31 @@ namespace Hud_Edit.Tests
         }
 
         [Fact]
-        public void Save_right_after_Open_writes_over_the_opened_file()
+        public void Open_with_a_missing_spr_leaves_out_only_that_sprite()
+        {
+            using (Cockpit c = new Cockpit())
+            {
+                File.Delete(c.In("vdu.spr"));
+                c.Open();
+                Assert.Equal("armor.png", Cockpit.Get<string[]>(c.Editor, "textureName")[5]);
+                Assert.Equal(new string[] { "Cockpit", "Radar", "VDU", "Speed", "Armor4" }, Labels(c));
+            }
+        }
+
+        [Fact]
+        public void Save_writes_over_the_opened_file_and_its_spr_files()
         {
             using (Cockpit c = new Cockpit().Open())
             {
+                byte[] front = File.ReadAllBytes(c.In("front.png"));
                 c.Click("saveToolStripMenuItem");
                 Assert.Equal(Written, c.Saved(c.Cpt));
+                c.Editor.currentIndex = 5;
+                Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, c.NewImage("new.png"));
+                c.Click("saveToolStripMenuItem");
+                Assert.Equal("new.png new.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(c.In("armor.spr")));
+                // the textures are already in the folder: nothing is copied onto itself
+                Assert.Equal(front, File.ReadAllBytes(c.In("front.png")));
             }
         }
 
@@ -71,14 +90,21 @@ namespace Hud_Edit.Tests
         {
             using (Cockpit c = new Cockpit().Open())
             {
+                c.Editor.currentIndex = 0;
+                Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, c.NewImage("cockpit2.png"));
                 string copy = Directory.CreateDirectory(c.In("copy")).FullName;
                 Cockpit.Get<SaveFileDialog>(c.Editor, "saveFileDialog1").FileName = Path.Combine(copy, "new.cpt");
-                CloseDialogAndClick(c, "exitToolStripMenuItem");
+                c.AnswerDialog(true, () => c.Click("exitToolStripMenuItem"));
                 Assert.Equal(Written, c.Saved(Path.Combine(copy, "new.cpt")));
+                Assert.Equal("cockpit2.png cockpit2.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(Path.Combine(copy, "front.spr")));
                 Assert.Equal("armor.png armor.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(Path.Combine(copy, "armor.spr")));
                 Assert.Equal("radar.png radar.png\r\n0.3 0.4\r\n0 0\r\n", File.ReadAllText(Path.Combine(copy, "vdu.spr")));
-                foreach (string name in new string[] { "front.png", "armor.png", "left.spr", "left.png", "right.spr", "right.png", "back.spr", "back.png", "radar.spr", "vdu2.spr" })
+                foreach (string name in new string[] { "cockpit2.png", "armor.png", "left.spr", "left.png", "right.spr", "right.png", "back.spr", "back.png", "radar.spr", "vdu2.spr" })
                     Assert.True(File.Exists(Path.Combine(copy, name)), name);
+                // a cancelled Save as writes nothing, not even where the last one went
+                File.Delete(Path.Combine(copy, "new.cpt"));
+                c.AnswerDialog(false, () => c.Click("exitToolStripMenuItem"));
+                Assert.False(File.Exists(Path.Combine(copy, "new.cpt")));
             }
         }
 
@@ -127,18 +153,6 @@ namespace Hud_Edit.Tests
         static string[] Labels(Cockpit c)
         {
             return c.Editor.mySystem.MyScene.Root.Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
-        }
-
-        // the file dialog is modal: a timer closes it, and the name set beforehand stays chosen
-        internal static void CloseDialogAndClick(Cockpit c, string menuItem)
-        {
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate { foreach (Form f in Application.OpenForms) if (f.Modal) { f.Close(); break; } };
-                timer.Start();
-                c.Click(menuItem);
-            }
         }
     }
 }
