@@ -27,8 +27,7 @@ namespace Hud_Edit.Tests
         {
             using (Cockpit c = new Cockpit().Open())
             {
-                string image = Path.Combine(Directory.CreateDirectory(c.In("images")).FullName, "new.png");
-                Cockpit.Image(image, System.Drawing.Color.Blue);
+                string image = c.NewImage("new.png");
                 c.Select(Armor);
                 object shown = c.Editor.sprites[Armor];
                 Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, image);
@@ -65,8 +64,7 @@ namespace Hud_Edit.Tests
         {
             using (Cockpit c = new Cockpit().Open())
             {
-                string image = Path.Combine(Directory.CreateDirectory(c.In("images")).FullName, "front.png");
-                Cockpit.Image(image, System.Drawing.Color.Blue);
+                string image = c.NewImage("front.png");
                 byte[] old = File.ReadAllBytes(c.In("front.png"));
                 c.Select(Armor);
                 Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, image);
