@@ -86,7 +86,7 @@ namespace Hud_Edit.Tests
             using (Cockpit c = new Cockpit().Open())
             {
                 c.Select(Armor);
-                c.Click("aboutToolStripMenuItem1");
+                c.Click("toolsToolStripMenuItem");
                 editTools tools = c.Editor.newTools;
                 Cockpit.Call(tools.transY, "OnGotFocus", EventArgs.Empty);
                 Assert.Equal(new int[] { -200, 300, 200, 100 }, new int[] { tools.transX.Value, tools.transY.Value, tools.sclX.Value, tools.sclY.Value });
@@ -107,7 +107,7 @@ namespace Hud_Edit.Tests
             using (Cockpit c = new Cockpit().Open())
             {
                 c.Select(Armor);
-                c.Click("aboutToolStripMenuItem1");
+                c.Click("toolsToolStripMenuItem");
                 c.Editor.newTools.gDown.PerformClick();
                 c.Click("saveToolStripMenuItem");
                 Assert.EndsWith("height=\"0.1\" GaugeDown=\"1\"/>", c.Saved(c.Cpt)[Armor]);

@@ -94,7 +94,7 @@ namespace Hud_Edit.Tests
                 Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, c.NewImage("cockpit2.png"));
                 string copy = Directory.CreateDirectory(c.In("copy")).FullName;
                 Cockpit.Get<SaveFileDialog>(c.Editor, "saveFileDialog1").FileName = Path.Combine(copy, "new.cpt");
-                c.AnswerDialog(true, () => c.Click("exitToolStripMenuItem"));
+                c.AnswerDialog(true, () => c.Click("saveAsToolStripMenuItem"));
                 Assert.Equal(Written, c.Saved(Path.Combine(copy, "new.cpt")));
                 Assert.Equal("cockpit2.png cockpit2.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(Path.Combine(copy, "front.spr")));
                 Assert.Equal("armor.png armor.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(Path.Combine(copy, "armor.spr")));
@@ -103,7 +103,7 @@ namespace Hud_Edit.Tests
                     Assert.True(File.Exists(Path.Combine(copy, name)), name);
                 // a cancelled Save as writes nothing, not even where the last one went
                 File.Delete(Path.Combine(copy, "new.cpt"));
-                c.AnswerDialog(false, () => c.Click("exitToolStripMenuItem"));
+                c.AnswerDialog(false, () => c.Click("saveAsToolStripMenuItem"));
                 Assert.False(File.Exists(Path.Combine(copy, "new.cpt")));
             }
         }
@@ -119,7 +119,7 @@ namespace Hud_Edit.Tests
                 {
                     timer.Interval = 100;
                     // a second tick, long after, means Exit did not end the loop: end it so that the test fails
-                    timer.Tick += delegate { if (++ticks == 1) { timer.Interval = 10000; c.Click("exitToolStripMenuItem1"); } else c.Editor.Dispose(); };
+                    timer.Tick += delegate { if (++ticks == 1) { timer.Interval = 10000; c.Click("exitToolStripMenuItem"); } else c.Editor.Dispose(); };
                     timer.Start();
                     c.Editor.Run();
                 }
