@@ -624,7 +624,7 @@ namespace Hud_Edit
         {
             if (this.WindowState == FormWindowState.Minimized) return;
             // background
-            sprites[0] = new D3DEngine.D3DSprite(this.filePath + this.textureName[0], new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3(w, (float)h * 1.33f, 1), device);
+            sprites[0] = new D3DEngine.D3DSprite(this.filePath + this.textureName[0], new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3(w, h * 1.33f, 1), device);
             // the rest
             for (int i = 1; i < this.sprites.Length; i++)
             {
@@ -736,13 +736,11 @@ namespace Hud_Edit
             filePath = "";
             string[] fileText;
             string workstring = "";
-            string workstring2 = "";
             int count = 0;
             if (sender.ToString() != "&New")
             { fileName = openFileDialog1.FileName; }
             System.Console.WriteLine("\r\nsetting filePath");
-            workstring2 = fileName;
-            path = workstring2.Split(System.IO.Path.DirectorySeparatorChar);
+            path = fileName.Split(System.IO.Path.DirectorySeparatorChar);
             count = 0;
             for (; count < path.Length - 1; count++)
             { filePath += path[count] + System.IO.Path.DirectorySeparatorChar; }
@@ -753,7 +751,7 @@ namespace Hud_Edit
             for (; count < fileText.Length; count++)
             {
                 fileText[count] = fileText[count].Trim();
-                if (fileText[count] != this.nullString && fileText[count].ToString() != "" && !fileText[count].StartsWith(" ") && !fileText[count].StartsWith("!--") && !fileText[count].Contains("--"))
+                if (fileText[count] != this.nullString && fileText[count] != "" && !fileText[count].StartsWith(" ") && !fileText[count].StartsWith("!--") && !fileText[count].Contains("--"))
                 {
                     fileText[sprCount] = fileText[count].Trim();
                     sprCount++;
@@ -806,7 +804,7 @@ namespace Hud_Edit
                 int k = 0;
                 for (i = 0; i < fileText.Length; i++)
                 {
-                    if (fileText[i] != this.nullString && fileText[i].ToString() != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
+                    if (fileText[i] != this.nullString && fileText[i] != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
                     {
                         if (k < spriteName.Length && fileText[i].Contains(spriteName[k]))
                         {
@@ -936,7 +934,7 @@ namespace Hud_Edit
             int k = 0;
             for (i = 0; i < fileText.Length; i++)
             {
-                if (fileText[i] != this.nullString && fileText[i].ToString() != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
+                if (fileText[i] != this.nullString && fileText[i] != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
                 {
                     if (fileText[i].Contains(spriteName[k]))
                     {
@@ -1016,13 +1014,13 @@ namespace Hud_Edit
             {
                 for (i = 0; i < fileText.Length; i++)
                 {
-                    if (fileText[i] != this.nullString && fileText[i].ToString() != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
+                    if (fileText[i] != this.nullString && fileText[i] != "" && !fileText[i].StartsWith(" ") && !fileText[i].StartsWith("!--") && !fileText[i].Contains("--"))
                     {
                         workstring = fileText[i];
 
                         workstring2 = workstring.Split(' ', '"', '=');
 
-                        if (workstring2[0] != this.nullString && workstring2[0].ToString() != "")
+                        if (workstring2[0] != this.nullString && workstring2[0] != "")
                         {
                             try
                             {
@@ -1409,8 +1407,8 @@ namespace Hud_Edit
             w = panel1.Width;
             if (firstTime)
             {
-                D3DEngine.D3DSprite mySprite = new D3DEngine.D3DSprite(this.filePath + "cockpit.png", new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w, (float)h * 1.33f, 1), device);
-                newObjectNode = new D3DEngine.D3DObjectNode((D3DEngine.D3DObject)mySprite);
+                D3DEngine.D3DSprite mySprite = new D3DEngine.D3DSprite(this.filePath + "cockpit.png", new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3(w, h * 1.33f, 1), device);
+                newObjectNode = new D3DEngine.D3DObjectNode(mySprite);
                 newObjectNode.SetLabel("background");
                 this.mySystem.MyScene.Root.Nodes.Add(newObjectNode);
                 System.Console.WriteLine("\r\ncreated background");
@@ -1418,35 +1416,34 @@ namespace Hud_Edit
             if (!firstTime)
             {
                 int j = 0;
-                j = 0;
                 for (; j < sprites.Length; j++)
                 {
                     try
                     {
-                        if (j == 0 && textureName[j] != nullString && textureName[j].ToString() != "" && spriteName[j] == "Cockpit")
+                        if (j == 0 && textureName[j] != nullString && textureName[j] != "" && spriteName[j] == "Cockpit")
                         {
-                            sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w, (float)h * 1.33f, 1), device);
-                            newObjectNode = new D3DEngine.D3DObjectNode((D3DEngine.D3DObject)sprites[j]);
+                            sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2, (float)(h * 1.33) / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3(w, h * 1.33f, 1), device);
+                            newObjectNode = new D3DEngine.D3DObjectNode(sprites[j]);
                             newObjectNode.SetLabel(this.spriteName[j]);
                             this.mySystem.MyScene.Root.Nodes.Add(newObjectNode);
                         }
-                        if (spriteName[j].Contains("Radar") && !copyRadar && textureName[j] != nullString && textureName[j].ToString() != "")
+                        if (spriteName[j].Contains("Radar") && !copyRadar && textureName[j] != nullString && textureName[j] != "")
                         { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
-                        if (spriteName[j].Contains("Radar") && copyRadar && textureName[j] != nullString && textureName[j].ToString() != "")
+                        if (spriteName[j].Contains("Radar") && copyRadar && textureName[j] != nullString && textureName[j] != "")
                         { sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
                         if (spriteName[j].Contains("Speed") || spriteName[j] == "VDU")
                         {
-                            if (textureName[j] != nullString && textureName[j].ToString() != "")
+                            if (textureName[j] != nullString && textureName[j] != "")
                             { sprites[j] = new D3DEngine.D3DSprite(Application.StartupPath + System.IO.Path.DirectorySeparatorChar + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
                         }
-                        if (!spriteName[j].Contains("Speed") && spriteName[j] != "VDU" && !spriteName[j].Contains("Radar") && spriteName[j] != "Cockpit" && textureName[j] != nullString && textureName[j].ToString() != "")
+                        if (!spriteName[j].Contains("Speed") && spriteName[j] != "VDU" && !spriteName[j].Contains("Radar") && spriteName[j] != "Cockpit" && textureName[j] != nullString && textureName[j] != "")
                         { sprites[j] = new D3DEngine.D3DSprite(filePath + this.textureName[j], new Microsoft.DirectX.Vector3((float)w / 2 + this.sprDims[j].Z * (float)w / 2, (float)h / 2 - this.sprDims[j].W * (float)h / 2, 0), new Microsoft.DirectX.Vector3(0, 0, 0), new Microsoft.DirectX.Vector3((float)w / 2 * this.sprDims[j].X, (float)h / 2 * this.sprDims[j].Y, 1), device); }
-                        if (textureName[j] != nullString && textureName[j].ToString() != "" && spriteName[j] != "Cockpit")
+                        if (textureName[j] != nullString && textureName[j] != "" && spriteName[j] != "Cockpit")
                         {
                             activeObject = sprites[j];
                             activeObject.SetPosition(new Microsoft.DirectX.Vector3((float)w / 2 + this.cptDims[j].X * (float)w / 2, (float)h / 2 - this.cptDims[j].Y * (float)h / 2, 0));
                             activeObject.SetScaling(new Microsoft.DirectX.Vector3((float)w / 2 * (this.cptDims[j].Z * this.gaugeDir[j].X), (float)h / 2 * (this.cptDims[j].W * this.gaugeDir[j].Y), 1));
-                            newObjectNode = new D3DEngine.D3DObjectNode((D3DEngine.D3DObject)sprites[j]);
+                            newObjectNode = new D3DEngine.D3DObjectNode(sprites[j]);
                             newObjectNode.SetLabel(this.spriteName[j]);
                             this.mySystem.MyScene.Root.Nodes.Add(newObjectNode);
                             System.Console.WriteLine("\r\ncreated sprite " + this.spriteName[j]);
@@ -1550,7 +1547,7 @@ namespace Hud_Edit
             int j;
             for (int i = 0; i < fileText2.Length; i++)
             {
-                if (!fileText2[i].Contains("!--") && fileText2[i] != this.nullString && fileText2[i].ToString() != "" && !fileText2[i].StartsWith(" ") && !fileText2[i].StartsWith("\r") && !fileText2[i].StartsWith("\n"))
+                if (!fileText2[i].Contains("!--") && fileText2[i] != this.nullString && fileText2[i] != "" && !fileText2[i].StartsWith(" ") && !fileText2[i].StartsWith("\r") && !fileText2[i].StartsWith("\n"))
                 {
                     fileText2[i] = fileText2[i].Trim();
                     System.Console.Write("\r\n" + fileText2[i]);
