@@ -912,10 +912,10 @@ namespace Hud_Edit
                 }
                 catch (Exception d) { System.Console.WriteLine("\r\n" + d.Message); }
             }
-            fixIt();
+            setSpeedTextures();
         }
 
-        private void fixIt()
+        private void setSpeedTextures()
         {
             for (int i = 0; i < textureName.Length; i++)
             {
@@ -1258,8 +1258,8 @@ namespace Hud_Edit
                 }
                 if (this.vduStrings[currentIndex].Contains("Target"))
                 {
-                    string[] worstring = vduStrings[currentIndex].Split(' ');
-                    foreach (string s in worstring)
+                    string[] words = vduStrings[currentIndex].Split(' ');
+                    foreach (string s in words)
                     {
                         if (s == "Target") { vduEditor.targetCB.CheckState = CheckState.Checked; }
                     }
