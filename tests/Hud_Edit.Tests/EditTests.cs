@@ -3,13 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Hud_Edit.Tests.Cockpit;
 
 namespace Hud_Edit.Tests
 {
     public class EditTests
     {
-        const int Vdu = 2, Vdu2 = 3, Speed = 4, Armor = 5;
-
         [Fact]
         public void Selecting_a_node_selects_its_sprite()
         {

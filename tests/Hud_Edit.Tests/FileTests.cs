@@ -34,9 +34,9 @@ namespace Hud_Edit.Tests
                 Assert.False(e.copyRadar);
                 Assert.Equal(new string[] { "front.png", "radar.png", "radar.png", "speed.png", "speed.png", "armor.png", null }, Cockpit.Get<string[]>(e, "textureName"));
                 Assert.Equal(new string[] { "front.spr", "left.spr", "right.spr", "back.spr" }, e.cpSpr);
-                Assert.Equal("X: -0.2 Y: 0.3 Z: 0.2 W: 0.1", e.cptDims[5].ToString());
-                Assert.Equal("X: 0.2 Y: 0.1 Z: 0 W: 0", e.sprDims[5].ToString());
-                Assert.Equal("X: -1 Y: 1 Z: 1", e.gaugeDir[5].ToString());
+                Assert.Equal("X: -0.2 Y: 0.3 Z: 0.2 W: 0.1", e.cptDims[Cockpit.Armor].ToString());
+                Assert.Equal("X: 0.2 Y: 0.1 Z: 0 W: 0", e.sprDims[Cockpit.Armor].ToString());
+                Assert.Equal("X: -1 Y: 1 Z: 1", e.gaugeDir[Cockpit.Armor].ToString());
                 Assert.Equal("X: 1 Y: 1 Z: 1", e.gaugeDir[4].ToString());
                 Assert.Equal(new string[] { "Target TargetManifest", "COMM Nav" }, new string[] { e.vduStrings[2], e.vduStrings[3] });
                 Assert.Equal(new System.Drawing.Point(8, 20), e.textNums[2]);
@@ -63,7 +63,7 @@ namespace Hud_Edit.Tests
             {
                 File.Delete(c.In("vdu.spr"));
                 c.Open();
-                Assert.Equal("armor.png", Cockpit.Get<string[]>(c.Editor, "textureName")[5]);
+                Assert.Equal("armor.png", Cockpit.Get<string[]>(c.Editor, "textureName")[Cockpit.Armor]);
                 Assert.Equal(new string[] { "Cockpit", "Radar", "VDU", "Speed", "Armor4" }, Labels(c));
             }
         }
@@ -76,7 +76,7 @@ namespace Hud_Edit.Tests
                 byte[] front = File.ReadAllBytes(c.In("front.png"));
                 c.Click("saveToolStripMenuItem");
                 Assert.Equal(Written, c.Saved(c.Cpt));
-                c.Editor.currentIndex = 5;
+                c.Editor.currentIndex = Cockpit.Armor;
                 Cockpit.Call(c.Editor, "openFileDialog2_FileOk", c.Editor, c.NewImage("new.png"));
                 c.Click("saveToolStripMenuItem");
                 Assert.Equal("new.png new.png\r\n0.2 0.1\r\n0 0\r\n", File.ReadAllText(c.In("armor.spr")));
